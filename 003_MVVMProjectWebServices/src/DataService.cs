@@ -1,0 +1,13 @@
+using System.ServiceModel.DomainServices.EntityFramework;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+
+
+namespace MVVMProject.Web.Services
+{
+    // Implements application logic using the MVVMProjectEntities context.
+    [EnableClientAccess()]
+    public class DataService : LinqToEntitiesDomainService<MVVMProjectEntities>
+    {
+    }
+}
