@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
@@ -9,5 +10,14 @@ namespace MVVMProject.Web.Services
     [EnableClientAccess()]
     public class DataService : LinqToEntitiesDomainService<MVVMProjectEntities>
     {
+        public IQueryable<Task> GetTasks()
+        {
+            return this.ObjectContext.Tasks;
+        }
+
+        public void UpdateTask(Task currentTask)
+        {
+            this.ObjectContext.Tasks.AttachAsModified(currentTask);
+        }
     }
 }
