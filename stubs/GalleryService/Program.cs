@@ -1,4 +1,4 @@
-// Stand-in for the gallery web service that the gallery viewer (002) calls. It answers the
+// Stand-in for the gallery web service that the gallery viewer calls. It answers the
 // contract's GetGallery SOAP request with the bytes of the named user's gallery file, and serves the
 // cross-domain policy that a Silverlight client asks for first; nothing else of the service is here.
 using System;

@@ -40,7 +40,7 @@ namespace Gallery
         /// </summary>
         public void Load()
         {
-            // 007's copy of the contract makes IGalleryService a namespace inside Gallery, hence the alias.
+            // The second copy of the contract makes IGalleryService a namespace inside Gallery, hence the alias.
             ChannelFactory<GalleryServiceContract> factory = new ChannelFactory<GalleryServiceContract>(new BasicHttpBinding(), new EndpointAddress(Config.GalleryServiceAddress));
             GalleryServiceContract service = factory.CreateChannel();
             service.BeginGetGallery(Config.GalleryUser, result =>
