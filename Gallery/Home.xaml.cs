@@ -42,8 +42,7 @@ namespace Gallery
 		{
 			MobileMeGallery gallery = GalleryContext.Current.Gallery;
 
-			ScriptObject document = (ScriptObject)HtmlPage.Document;
-			document.SetProperty("title", string.Format(Config.MobileMePageTitleFormat, gallery.Title));
+			HtmlPage.Document.SetProperty("title", string.Format(Config.MobileMePageTitleFormat, gallery.Title));
 			this.Title.Text = gallery.Title;
 			// Highest SortOrder is listed first.
 			this.AlbumList.ItemsSource = gallery.Albums.OrderByDescending(album => album.SortOrder).ToList();
@@ -88,12 +87,9 @@ namespace Gallery
 						   where o.ScrubSpritePath == ((BitmapImage)img.Source).UriSource.ToString()
 						   select o).FirstOrDefault();
 
-			RectangleGeometry rg = album.ImageClip;
-			TranslateTransform tt = album.ImageTransform;
-
 			// Puts back the item's own clip and transform, which the mouse-move handler replaced.
-			img.Clip = rg;
-			img.RenderTransform = tt;
+			img.Clip = album.ImageClip;
+			img.RenderTransform = album.ImageTransform;
 		}
 
 
@@ -103,12 +99,12 @@ namespace Gallery
 			Point p = e.GetPosition(img);
 
 			MobileMeGallery gallery = GalleryContext.Current.Gallery;
-			Movie Movie = (from o in gallery.Movies
+			Movie movie = (from o in gallery.Movies
 						   where o.ScrubSpritePath == ((BitmapImage)img.Source).UriSource.ToString()
 						   select o).FirstOrDefault();
 
-			int frameCount = Movie.ScrubSpriteFrameCount;
-			int frameHeight = Movie.ScrubSpriteFrameHeight;
+			int frameCount = movie.ScrubSpriteFrameCount;
+			int frameHeight = movie.ScrubSpriteFrameHeight;
 
 			int width = 160;
 			int frameWidth = width / frameCount;
@@ -116,7 +112,7 @@ namespace Gallery
 			// columns.
 			double frame = Math.Floor(p.X / frameWidth);
 
-			RectangleGeometry rg = new RectangleGeometry { RadiusX = 10, RadiusY = 10, Rect = new Rect(0, frameHeight * frame, 160, 100) };
+			RectangleGeometry rg = new RectangleGeometry { RadiusX = 10, RadiusY = 10, Rect = new Rect(0, frameHeight * frame, width, 100) };
 
 			img.Clip = rg;
 			img.RenderTransform = new TranslateTransform { X = 0, Y = rg.Rect.Y * -1 };
@@ -127,15 +123,12 @@ namespace Gallery
 		{
 			Image img = sender as Image;
 			MobileMeGallery gallery = GalleryContext.Current.Gallery;
-			Movie Movie = (from o in gallery.Movies
+			Movie movie = (from o in gallery.Movies
 						   where o.ScrubSpritePath == ((BitmapImage)img.Source).UriSource.ToString()
 						   select o).FirstOrDefault();
 
-			RectangleGeometry rg = Movie.ImageClip;
-			TranslateTransform tt = Movie.ImageTransform;
-
-			img.Clip = rg;
-			img.RenderTransform = tt;
+			img.Clip = movie.ImageClip;
+			img.RenderTransform = movie.ImageTransform;
 		}
 
 

@@ -55,7 +55,7 @@ namespace Gallery
         void beginAnimation()
         {
             AnimationChainManager chain = new AnimationChainManager(false);
-            int offset = 00;
+            int offset = 0;
 
             foreach (UIElement element in SpinWheel.Children)
             {

@@ -24,7 +24,7 @@ namespace MVVMProject.ViewModels
 
         public TasksViewModel()
         {
-            //Initlalize viewmodel properties
+            //Initialize viewmodel properties
             DataContext = new DataContext();
             EditCommand = new DelegateCommand(OnEdit);
             SaveCommand = new DelegateCommand(OnSave);
@@ -46,8 +46,8 @@ namespace MVVMProject.ViewModels
 
         public void LoadTransitions()
         {
-            //Load the filter collection with data then set
-            //the selected item to the first filter in the collection.
+            //Load the transition collection with data then set
+            //the selected item to the first transition in the collection.
             Transitions = Transition.GetTransitions();
             // First() throws if GetTransitions returns an empty collection, so at least one
             // transition must exist.
@@ -158,7 +158,7 @@ namespace MVVMProject.ViewModels
 
         #endregion
 
-        #region [Selected Filter]
+        #region [Selected Transition]
 
         public Transition SelectedTransition
         {
